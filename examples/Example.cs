@@ -4,5 +4,4 @@ using Serilog;
 
 var logger = new LoggerConfiguration().WriteTo.IikoSink().CreateLogger();
 logger.Information("{Plugin} {Version} started", Consts.PluginName, Consts.ReleaseVersion);
-logger.Warning("Terminal is offline");
 logger.Error(new InvalidOperationException("Order not found"), "Could not close order {Number}", 42);

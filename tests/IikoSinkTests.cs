@@ -20,13 +20,19 @@ namespace Plugin.Extension.Tests
             logger.Error("No printer");
             logger.Information("Order closed");
             logger.Debug("Cache warm");
+            logger.Fatal(new Exception("disk"), "Shift lost");
+            logger.Fatal("Till closed");
+            logger.Warning(new TimeoutException("late"), "Retrying");
 
             Assert.Equal(new[]
             {
                 "ERROR Failed at 1,5 System.InvalidOperationException: boom",
                 "ERROR No printer",
                 "INFO Order closed",
-                "WARN Cache warm",
+                "DEBUG Cache warm",
+                "ERROR Shift lost System.Exception: disk",
+                "ERROR Till closed",
+                "WARN Retrying System.TimeoutException: late",
                 ""
             }, output.ToString().Split(Environment.NewLine));
         }

@@ -19,11 +19,11 @@ namespace Plugin.Extension.LogEventSinks
         {
             var message = logEvent.RenderMessage(_formatProvider);
             
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
@@ -31,9 +31,17 @@ namespace Plugin.Extension.LogEventSinks
             {
                 PluginContext.Log.Info(message);
             }
-            else
+            else if (logEvent.Level == LogEventLevel.Warning && logEvent.Exception != null)
+            {
+                PluginContext.Log.Warn(message, logEvent.Exception);
+            }
+            else if (logEvent.Level == LogEventLevel.Warning)
             {
                 PluginContext.Log.Warn(message);
+            }
+            else
+            {
+                PluginContext.Log.Debug(message);
             }
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for iiko Front's Resto.Front.Api, which no registry serves: only the plug-in log
-// that the sink calls, writing each message as one console line with its level in front.
+// that the sink calls, writing each message to the console after its level.
 using System;
 
 namespace Resto.Front.Api
@@ -18,5 +18,9 @@ namespace Resto.Front.Api
         public void Info(string message) => Console.WriteLine("INFO " + message);
 
         public void Warn(string message) => Console.WriteLine("WARN " + message);
+
+        public void Warn(string message, Exception exception) => Console.WriteLine("WARN " + message + " " + exception);
+
+        public void Debug(string message) => Console.WriteLine("DEBUG " + message);
     }
 }
